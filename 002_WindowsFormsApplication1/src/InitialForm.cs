@@ -41,7 +41,7 @@ namespace WindowsFormsApplication1
         private void txtDestination_TextChanged(object sender, EventArgs e)
         {
             Commom.Destination_Path = txtDestination.Text;
-            Commom.isDestSelected = true;
+            Commom.isDestSelected = txtDestination.Text.Length > 0;
         }
 
         private void rbMethod_CheckedChanged(object sender, EventArgs e)
