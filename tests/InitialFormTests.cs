@@ -51,6 +51,21 @@ namespace Tests
         }
 
         [Fact]
+        public void Convert_to_a_missing_folder_shows_the_error_instead_of_crashing()
+        {
+            using (InitialForm form = new InitialForm())
+            {
+                form.Show();
+                Find<TextBox>(form, "txtSource").Text = PS_Convertion_typesTests.WriteStore(folder, 1);
+                Find<TextBox>(form, "txtDestination").Text = Path.Combine(folder, "missing");
+                Find<RadioButton>(form, "rbConvert").Checked = true;
+                Find<Button>(form, "btnStart").PerformClick();
+
+                Assert.Contains(Path.Combine(folder, "missing", "Ps0.pst"), Find<Label>(form, "lblNotification").Text);
+            }
+        }
+
+        [Fact]
         public void Start_with_no_source_changes_nothing()
         {
             Commom.SourcePath = null;

@@ -19,18 +19,18 @@ namespace CommonValues
         }
 
         /// <summary>
-        /// Minute-resolution stamp, for example 201403071505 at 3:05; "hh" is the 12-hour clock, so
-        /// 3:05 and 15:05 give the same code.
+        /// Minute-resolution stamp on the 24-hour clock, for example 201403071505 at 15:05.
         /// </summary>
         private string _getUniCode()
         {
-            return DateTime.Now.ToString("yyyyMMddhhmm");
+            return DateTime.Now.ToString("yyyyMMddHHmm");
         }
         
 
         /// <summary>
-        /// Only PST saves anything; the store is disposed after saving, so Ps and Commom.Actual_pst
-        /// must not be used again. The return value is whatever Isvalid already holds.
+        /// Only PST saves anything; the store is disposed after saving, even when saving fails, so Ps
+        /// and Commom.Actual_pst must not be used again. The return value is whatever Isvalid already
+        /// holds.
         /// </summary>
         public Boolean convertOst_to_PST(CommonValues.PS_Enums convertion_Type, string Complete_Source_path, string Complete_dest_path, PersonalStorage Ps,object UniqCode)
         {
@@ -38,8 +38,14 @@ namespace CommonValues
             {
                 // ".pst" is appended here, so the path passed in must not already have the
                 // extension.
-                Ps.SaveAs(Complete_dest_path + ".pst", FileFormat.Pst);
-                Ps.Dispose();
+                try
+                {
+                    Ps.SaveAs(Complete_dest_path + ".pst", FileFormat.Pst);
+                }
+                finally
+                {
+                    Ps.Dispose();
+                }
             }
             return Isvalid;
         }
@@ -54,7 +60,7 @@ namespace CommonValues
         
         /// <summary>
         /// Loads every message of the top-level folders at once, without subfolders, and disposes
-        /// the store before returning.
+        /// the store before returning, also when reading fails.
         /// </summary>
         public DataTable readpst(string PstPath)
         {
@@ -62,18 +68,24 @@ namespace CommonValues
             DataTable table = createDummyds();
 
             PersonalStorage pst = GetStream(PstPath);
-            var folderInfocoll = pst.RootFolder.GetSubFolders();
-            foreach (var folderInfo in folderInfocoll)
+            try
             {
-                MessageInfoCollection messageInfoCollection = folderInfo.GetContents();
-                foreach (MessageInfo message in messageInfoCollection)
+                var folderInfocoll = pst.RootFolder.GetSubFolders();
+                foreach (var folderInfo in folderInfocoll)
                 {
-                    MapiMessage outlookMsg = pst.ExtractMessage(message);
-                    table.Rows.Add(folderInfo.DisplayName, message.Subject, message.DisplayTo, message.SenderRepresentativeName, message.DisplayCC, outlookMsg.DeliveryTime, outlookMsg.BodyHtml);
+                    MessageInfoCollection messageInfoCollection = folderInfo.GetContents();
+                    foreach (MessageInfo message in messageInfoCollection)
+                    {
+                        MapiMessage outlookMsg = pst.ExtractMessage(message);
+                        table.Rows.Add(folderInfo.DisplayName, message.Subject, message.DisplayTo, message.SenderRepresentativeName, message.DisplayCC, outlookMsg.DeliveryTime, outlookMsg.BodyHtml);
+                    }
+                    
                 }
-                
             }
-            pst.Dispose();
+            finally
+            {
+                pst.Dispose();
+            }
             return table;
         }
         /// <summary>
@@ -102,7 +114,7 @@ namespace CommonValues
         
         /// <summary>
         /// Appends to the shared Commom.PstData, which must already exist with the eight
-        /// createDummyds columns; errors end the load silently.
+        /// createDummyds columns; an error ends the load and is thrown on to the caller.
         /// </summary>
         public void readmails(FolderInfo folderInfo,PersonalStorage pst,string displayname,string key)
         {
@@ -140,6 +152,7 @@ namespace CommonValues
             }
             catch (Exception e)
             {
+                throw;
             }
             
         }

@@ -103,6 +103,8 @@ namespace WindowsFormsApplication1
         {
             btnStart.Enabled = true;
             ShowMessages();
+            if (e.Error != null)
+                ShowNotification(lblNotification.Text + " " + e.Error.Message);
             if (Commom.em_Conversion_method == PS_Convertion_method.View_Then_Convert && !Commom.PicForcedClose)
                 ConvertToPst(lblNotification.Text + " ");
         }
@@ -121,7 +123,15 @@ namespace WindowsFormsApplication1
         private void ConvertToPst(string loaded)
         {
             string file = Commom.Con_Obj_Types.getFilename(Commom.Destination_Path + Path.DirectorySeparatorChar);
-            Commom.Con_Obj_Types.convertOst_to_PST(PS_Enums.PST, Commom.SourcePath, file.Substring(0, file.Length - ".pst".Length), Commom.Actual_pst, Commom.Con_Obj_Types.getUniCode);
+            try
+            {
+                Commom.Con_Obj_Types.convertOst_to_PST(PS_Enums.PST, Commom.SourcePath, file.Substring(0, file.Length - ".pst".Length), Commom.Actual_pst, Commom.Con_Obj_Types.getUniCode);
+            }
+            catch (Exception ex)
+            {
+                ShowNotification(loaded + ex.Message);
+                return;
+            }
             ShowNotification(loaded + "Saved to " + file);
         }
 
