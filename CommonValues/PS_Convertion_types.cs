@@ -32,7 +32,7 @@ namespace CommonValues
         /// and Commom.Actual_pst must not be used again. The return value is whatever Isvalid already
         /// holds.
         /// </summary>
-        public Boolean convertOst_to_PST(CommonValues.PS_Enums convertion_Type, string Complete_Source_path, string Complete_dest_path, PersonalStorage Ps,object UniqCode)
+        public Boolean convertOst_to_PST(PS_Enums convertion_Type, string Complete_Source_path, string Complete_dest_path, PersonalStorage Ps,object UniqCode)
         {
             if (convertion_Type == PS_Enums.PST)
             {
@@ -176,17 +176,16 @@ namespace CommonValues
         /// </summary>
         internal string getFilename(string destination)
         {
-            Boolean canWrite = true;
+            Boolean searching = true;
             int i = 0;
             string ps = string.Empty;
-            while (canWrite)
+            while (searching)
             {
                 ps = string.Format(destination + "Ps{0}.pst", i);
                    
-                   bool dd=File.Exists(ps);
-                   if (!dd)
+                   if (!File.Exists(ps))
                    {
-                       canWrite = false;
+                       searching = false;
                    }
                    i++;
                 
